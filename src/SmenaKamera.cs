@@ -89,7 +89,7 @@ public class SmenaKamera : MonoBehaviour
 			{
 				if(hits.collider.gameObject == HOME)
 				{
-					AudioSource.PlayClipAtPoint(Click, new Vector3(camera1.transform.position.x, camera1.transform.position.y, camera1.transform.position.z));
+					AudioSource.PlayClipAtPoint(Click, camera1.transform.position);
 					Application.LoadLevel(0);
 					return;
 				}
@@ -105,7 +105,7 @@ public class SmenaKamera : MonoBehaviour
 			{
 					// The click sound is played at camera1's position even when camera2 is the one
 					// in use.
-					AudioSource.PlayClipAtPoint(Click, new Vector3(camera1.transform.position.x, camera1.transform.position.y, camera1.transform.position.z));
+					AudioSource.PlayClipAtPoint(Click, camera1.transform.position);
 					camera2.enabled = !camera2.enabled;
 					camera1.enabled = !camera1.enabled;
 					return;
@@ -123,7 +123,7 @@ public class SmenaKamera : MonoBehaviour
 			{
 				if(hits.collider.gameObject == BUTTON_1)
 				{
-					AudioSource.PlayClipAtPoint(Click, new Vector3(camera1.transform.position.x, camera1.transform.position.y, camera1.transform.position.z));
+					AudioSource.PlayClipAtPoint(Click, camera1.transform.position);
 					camera2.enabled = !camera2.enabled;
 					camera1.enabled = !camera1.enabled;
 
