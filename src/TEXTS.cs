@@ -51,7 +51,7 @@ public class TEXTS : MonoBehaviour
 
 
 
-			GUI.Label (new Rect(20,(Screen.height/2)-80,340,260),""  + "Find Objects " + FINDS + "/50");
+			GUI.Label (new Rect(20,(Screen.height/2)-80,340,260),"Find Objects " + FINDS + "/50");
 		}
 	}
 
