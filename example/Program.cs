@@ -1,4 +1,4 @@
-// The start: does the Unity engine's part. It builds scene 0, then runs one frame for each line typed.
+// Does the Unity engine's part: builds scene 0, then runs one frame for each line typed.
 using System;
 using System.Reflection;
 using UnityEngine;
